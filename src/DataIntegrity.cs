@@ -1,6 +1,10 @@
+using System;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
+using System.Security.Cryptography;
+using System.Text;
 using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
 
 namespace Rendanix.Model;
 
@@ -31,11 +35,21 @@ public class DataIntegrity : IDataEntity
     /// <returns></returns>
     public virtual bool VerifyIntegrity()
     {
-        // The base check always reports failure; only a derived record that overrides this method
-        // can report integrity as kept.
-        var result = false;
+        var result = IntegrityValue == GetIntegrityValue();
+        IsIntegrity = result;
 
-        // Independent of IntegrityValue and IsIntegrity, which are never read here.
         return result;
+    }
+
+    /// <summary>
+    /// 计算数据完整性值
+    /// </summary>
+    /// <returns></returns>
+    public virtual string GetIntegrityValue()
+    {
+        var json = JObject.FromObject(this);
+        json.Remove(nameof(IntegrityValue));
+        json.Remove(nameof(IsIntegrity));
+        return Convert.ToHexString(SHA256.HashData(Encoding.UTF8.GetBytes(json.ToString(Formatting.None))));
     }
 }
